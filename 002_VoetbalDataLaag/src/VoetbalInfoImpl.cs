@@ -9,7 +9,7 @@ namespace VoetbalDataLaag {
     /// Remote callers get a proxy to this instance, so the queries run in the process that hosts
     /// it; only the returned DataTable crosses the boundary.
     /// </summary>
-    public class VoetbalInfoImpl : MarshalByRefObject {
+    public class VoetbalInfoImpl : MarshalByRefObject, VoetbalInfo {
         private DbProviderFactory fabriek;
         private string connString;
 
