@@ -7,7 +7,7 @@ using VoetbalInterface;
 using Xunit;
 
 public class Server : IDisposable {
-    public Process Process = Start("004_VoetbalServer", "VoetbalServer.exe");
+    public Process Process = Start("VoetbalServer", "VoetbalServer.exe");
 
     public Server() { Process.StandardOutput.ReadLine(); }
 
@@ -32,7 +32,7 @@ public class VoetbalTests : IClassFixture<Server> {
 
     [Fact]
     public void ClientPrintsAllMatchesAsXml() {
-        var client = Server.Start("001_VoetbalClientConsole", "VoetbalClientConsole.exe");
+        var client = Server.Start("VoetbalClientConsole", "VoetbalClientConsole.exe");
         client.StandardInput.Close();
         var matches = XDocument.Parse(client.StandardOutput.ReadToEnd()).Root.Elements().Select(e => e.Value);
         Assert.Equal(new[] { "1Club BruggeAnderlecht2-1", "2AnderlechtGenk0-0", "3GenkClub Brugge1-3" }, matches);
