@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Remoting;
-using System.Data;
 
 namespace VoetbalClientConsole {
     class Program {
@@ -12,8 +11,7 @@ namespace VoetbalClientConsole {
                 "tcp://localhost:8989/VoetbalInfo.rem");
 
             // Fails here if no service listens on port 8989.
-            DataTable dataTable = voetbalInfo.Wedstrijden;
-            dataTable.WriteXml(Console.Out);
+            voetbalInfo.Wedstrijden.WriteXml(Console.Out);
             Console.ReadLine();
         }
     }
